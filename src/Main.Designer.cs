@@ -125,6 +125,7 @@ namespace ResultView
             headerStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             headerStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dtgResult.ColumnHeadersDefaultCellStyle = headerStyle;
+            this.dtgResult.ColumnHeadersHeight = 36; // used where AutoSize does not size the header row (Mono)
             this.dtgResult.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             cellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             cellStyle.BackColor = System.Drawing.SystemColors.Window;

@@ -555,8 +555,10 @@ namespace ResultView
 
     class NativeMethods
     {
+        public const int HWND_BROADCAST = 0xffff;
         // Find Message
         [System.Runtime.InteropServices.DllImport("user32")] public static extern int RegisterWindowMessage(string message);
+        [System.Runtime.InteropServices.DllImport("user32")] public static extern bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam);
         public static int WM_SHOWME = RegisterWindowMessage("WM_SHOWME");
     }
 }

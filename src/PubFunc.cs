@@ -13,31 +13,28 @@ namespace ResultView
             get { return Application.StartupPath + "\\Setting.ini"; }
         }
 
-        // "[Section]" gives Section, any other line null
-        private static string SectionOf(string line)
+        // The index of the key's line in the section, or -1; end is the index after the section's last line, or -1 without the section
+        private static int Find(IList<string> lines, string section, string key, out int end)
         {
-            string s = line.Trim();
-            if (s.StartsWith("[") && s.EndsWith("]")) return s.Substring(1, s.Length - 2).Trim();
-            return null;
-        }
-
-        // "key=value" gives key, any other line null
-        private static string KeyOf(string line)
-        {
-            int eq = line.IndexOf('=');
-            if (eq < 0) return null;
-            return line.Substring(0, eq).Trim();
+            string curr = null;
+            end = -1;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                string s = lines[i].Trim();
+                if (s.StartsWith("[") && s.EndsWith("]")) curr = s.Substring(1, s.Length - 2).Trim();
+                else if (curr == section && s.IndexOf('=') >= 0 && s.Substring(0, s.IndexOf('=')).Trim() == key) return i;
+                if (curr == section && s.Length > 0) end = i + 1;
+            }
+            return -1;
         }
 
         public static string Getinivalue(string section, string key)
         {
-            string curr = null;
-            foreach (string line in File.ReadAllLines(IniFile, Encoding.Default))
-            {
-                if (SectionOf(line) != null) curr = SectionOf(line);
-                else if (curr == section && KeyOf(line) == key) return line.Substring(line.IndexOf('=') + 1).Trim();
-            }
-            return "";
+            string[] lines = File.ReadAllLines(IniFile, Encoding.Default);
+            int end;
+            int i = Find(lines, section, key, out end);
+            if (i < 0) return "";
+            return lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
         }
 
         public static void Setinivalue(string section, string key, string value)
@@ -45,25 +42,18 @@ namespace ResultView
             List<string> lines = new List<string>();
             if (File.Exists(IniFile)) lines.AddRange(File.ReadAllLines(IniFile, Encoding.Default));
 
-            string curr = null;
-            int end = -1;
-            for (int i = 0; i < lines.Count; i++)
+            int end;
+            int i = Find(lines, section, key, out end);
+            if (i >= 0) lines[i] = key + "=" + value;
+            else
             {
-                if (SectionOf(lines[i]) != null) curr = SectionOf(lines[i]);
-                else if (curr == section && KeyOf(lines[i]) == key)
+                if (end < 0)
                 {
-                    lines[i] = key + "=" + value;
-                    File.WriteAllLines(IniFile, lines.ToArray(), Encoding.Default);
-                    return;
+                    lines.Add("[" + section + "]");
+                    end = lines.Count;
                 }
-                if (curr == section && lines[i].Trim().Length > 0) end = i + 1;
+                lines.Insert(end, key + "=" + value);
             }
-            if (end < 0)
-            {
-                lines.Add("[" + section + "]");
-                end = lines.Count;
-            }
-            lines.Insert(end, key + "=" + value);
             File.WriteAllLines(IniFile, lines.ToArray(), Encoding.Default);
         }
 

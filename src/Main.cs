@@ -183,53 +183,59 @@ namespace ResultView
         {
             StreamReader sr = new StreamReader(maxFileName, Encoding.Default, true);
 
-            DataRow row;
-            string[] cols = new String[20];
-
-            string buff;
-
-            sr.ReadLine();
-
-            buff = sr.ReadLine();
-            cntItem = Int32.Parse(buff.Substring(9, 4).Trim());
-
-            fUSL = new float[cntItem];
-            fLSL = new float[cntItem];
-
-            cols[0] = "일시";
-            cols[1] = "튜브 바코드";
-            cols[2] = "샤프트 바코드";
-            cols[3] = "판정";
-            buff = sr.ReadLine();
-            for (int i = 0; i < cntItem; i++)
+            try
             {
-                cols[4 + i] = (PubFunc.SubStringB(buff, (startPosition + i * itemWidth), itemWidth)).Trim().Replace("_", " ");
-            }
-            for (int i = 0; i < 4 + cntItem; i++)
-            {
-                table.Columns.Add(cols[i], typeof(string));
-            }
-            sr.ReadLine();
-            sr.ReadLine();
+                DataRow row;
+                string[] cols = new String[20];
 
-            buff = sr.ReadLine();
-            row = table.NewRow();
-            for (int i = 0; i < cntItem; i++)
-            {
-                row[4 + i] = buff.Substring(9 + i * 15, 14).Trim();
-                fUSL[i] = float.Parse(buff.Substring(9 + i * 15, 14).Trim());
-            }
-            table.Rows.Add(row);
+                string buff;
 
-            buff = sr.ReadLine();
-            row = table.NewRow();
-            for (int i = 0; i < cntItem; i++)
-            {
-                row[4 + i] = buff.Substring(startPosition + i * itemWidth, itemWidth).Trim();
-                fLSL[i] = float.Parse(buff.Substring(startPosition + i * itemWidth, itemWidth).Trim());
+                sr.ReadLine();
+
+                buff = sr.ReadLine();
+                cntItem = Int32.Parse(buff.Substring(9, 4).Trim());
+
+                fUSL = new float[cntItem];
+                fLSL = new float[cntItem];
+
+                cols[0] = "일시";
+                cols[1] = "튜브 바코드";
+                cols[2] = "샤프트 바코드";
+                cols[3] = "판정";
+                buff = sr.ReadLine();
+                for (int i = 0; i < cntItem; i++)
+                {
+                    cols[4 + i] = (PubFunc.SubStringB(buff, (startPosition + i * itemWidth), itemWidth)).Trim().Replace("_", " ");
+                }
+                for (int i = 0; i < 4 + cntItem; i++)
+                {
+                    table.Columns.Add(cols[i], typeof(string));
+                }
+                sr.ReadLine();
+                sr.ReadLine();
+
+                buff = sr.ReadLine();
+                row = table.NewRow();
+                for (int i = 0; i < cntItem; i++)
+                {
+                    row[4 + i] = buff.Substring(9 + i * 15, 14).Trim();
+                    fUSL[i] = float.Parse(buff.Substring(9 + i * 15, 14).Trim());
+                }
+                table.Rows.Add(row);
+
+                buff = sr.ReadLine();
+                row = table.NewRow();
+                for (int i = 0; i < cntItem; i++)
+                {
+                    row[4 + i] = buff.Substring(startPosition + i * itemWidth, itemWidth).Trim();
+                    fLSL[i] = float.Parse(buff.Substring(startPosition + i * itemWidth, itemWidth).Trim());
+                }
+                table.Rows.Add(row);
             }
-            table.Rows.Add(row);
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
         }
 
         private void viewData(string filename, string Decision)
@@ -238,58 +244,37 @@ namespace ResultView
             StreamReader sr;
 
             sr = new StreamReader(filename);
-            string buff;
-            string d;
-
-            sr.ReadLine();
-            sr.ReadLine();
-            sr.ReadLine();
-            sr.ReadLine();
-            sr.ReadLine();
-            sr.ReadLine();
-            sr.ReadLine();
-
-            while (!sr.EndOfStream)
+            try
             {
-                buff = sr.ReadLine();
-                if (buff.Length > 0)
+                string buff;
+                string d;
+
+                sr.ReadLine();
+                sr.ReadLine();
+                sr.ReadLine();
+                sr.ReadLine();
+                sr.ReadLine();
+                sr.ReadLine();
+                sr.ReadLine();
+
+                while (!sr.EndOfStream)
                 {
-                    row = table.NewRow();
-                    row[0] = buff.Substring(startPosition + cntItem * itemWidth + 1, timeWidth).Trim();
-                    row[1] = buff.Substring(startPosition + cntItem * itemWidth + timeWidth + operatorWidth + 1, BarcodeT_Width).Trim();
-                    row[2] = buff.Substring(startPosition + cntItem * itemWidth + timeWidth + operatorWidth + BarcodeT_Width + 1, BarcodeS_Width).Trim();
+                    buff = sr.ReadLine();
+                    if (buff.Length > 0)
+                    {
+                        row = table.NewRow();
+                        row[0] = buff.Substring(startPosition + cntItem * itemWidth + 1, timeWidth).Trim();
+                        row[1] = buff.Substring(startPosition + cntItem * itemWidth + timeWidth + operatorWidth + 1, BarcodeT_Width).Trim();
+                        row[2] = buff.Substring(startPosition + cntItem * itemWidth + timeWidth + operatorWidth + BarcodeT_Width + 1, BarcodeS_Width).Trim();
 
-                    d = buff.Substring(startPosition + cntItem * itemWidth + timeWidth + operatorWidth + BarcodeT_Width + BarcodeS_Width + 1, Decision_Width).Trim();
-                    row[3] = d;
-                    for (int i = 0; i < cntItem; i++)
-                    {
-                        row[4 + i] = buff.Substring(startPosition + i * itemWidth + 1, itemWidth).Trim();
-                    }
+                        d = buff.Substring(startPosition + cntItem * itemWidth + timeWidth + operatorWidth + BarcodeT_Width + BarcodeS_Width + 1, Decision_Width).Trim();
+                        row[3] = d;
+                        for (int i = 0; i < cntItem; i++)
+                        {
+                            row[4 + i] = buff.Substring(startPosition + i * itemWidth + 1, itemWidth).Trim();
+                        }
 
-                    if (cboStage.SelectedIndex == 0)
-                    {
-                        if (Decision == "ALL")
-                        {
-                            table.Rows.Add(row);
-                        }
-                        else if (Decision == "OK")
-                        {
-                            if (d == "OK")
-                            {
-                                table.Rows.Add(row);
-                            }
-                        }
-                        else if (Decision == "NG")
-                        {
-                            if (d == "NG")
-                            {
-                                table.Rows.Add(row);
-                            }
-                        }
-                    }
-                    else if (cboStage.SelectedIndex == 1)
-                    {
-                        if (row[4].ToString() != "0.00" || row[5].ToString() != "0.00")
+                        if (cboStage.SelectedIndex == 0)
                         {
                             if (Decision == "ALL")
                             {
@@ -310,35 +295,62 @@ namespace ResultView
                                 }
                             }
                         }
-                    }
-                    else if (cboStage.SelectedIndex == 2)
-                    {
-                        if (row[6].ToString() != "0.00" || row[7].ToString() != "0.00")
+                        else if (cboStage.SelectedIndex == 1)
                         {
-                            if (Decision == "ALL")
+                            if (row[4].ToString() != "0.00" || row[5].ToString() != "0.00")
                             {
-                                table.Rows.Add(row);
-                            }
-                            else if (Decision == "OK")
-                            {
-                                if (d == "OK")
+                                if (Decision == "ALL")
                                 {
                                     table.Rows.Add(row);
                                 }
-                            }
-                            else if (Decision == "NG")
-                            {
-                                if (d == "NG")
+                                else if (Decision == "OK")
                                 {
-                                    table.Rows.Add(row);
+                                    if (d == "OK")
+                                    {
+                                        table.Rows.Add(row);
+                                    }
+                                }
+                                else if (Decision == "NG")
+                                {
+                                    if (d == "NG")
+                                    {
+                                        table.Rows.Add(row);
+                                    }
                                 }
                             }
                         }
-                    }
+                        else if (cboStage.SelectedIndex == 2)
+                        {
+                            if (row[6].ToString() != "0.00" || row[7].ToString() != "0.00")
+                            {
+                                if (Decision == "ALL")
+                                {
+                                    table.Rows.Add(row);
+                                }
+                                else if (Decision == "OK")
+                                {
+                                    if (d == "OK")
+                                    {
+                                        table.Rows.Add(row);
+                                    }
+                                }
+                                else if (Decision == "NG")
+                                {
+                                    if (d == "NG")
+                                    {
+                                        table.Rows.Add(row);
+                                    }
+                                }
+                            }
+                        }
                     
+                    }
                 }
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
         }
 
         private void cboModel_SelectedIndexChanged(object sender, EventArgs e)
@@ -407,14 +419,14 @@ namespace ResultView
             saveFileDialog1.Filter = "csv Files (*.csv)|*.csv";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter sw = new StreamWriter(saveFileDialog1.FileName, true, Encoding.Default);
+                StreamWriter sw = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default);
 
                 sw.Write(",");
                 for (int iCnt = 0; iCnt < dtgResult.Columns.Count; iCnt++)
                 {
                     sw.Write(dtgResult.Columns[iCnt].HeaderText);
 
-                    if (iCnt != dtgResult.Columns.Count)
+                    if (iCnt != dtgResult.Columns.Count - 1)
                         sw.Write(",");
 
                 }
@@ -440,7 +452,7 @@ namespace ResultView
                     {
                         sw.Write(r.Cells[i].Value.ToString());
 
-                        if (i != dtgResult.Columns.Count)
+                        if (i != dtgResult.Columns.Count - 1)
                             sw.Write(",");
                     }
                     sw.Write(sw.NewLine);
@@ -457,14 +469,14 @@ namespace ResultView
             saveFileDialog1.Filter = "txt Files (*.txt)|*.txt";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter sw = new StreamWriter(saveFileDialog1.FileName, true, Encoding.Default);
+                StreamWriter sw = new StreamWriter(saveFileDialog1.FileName, false, Encoding.Default);
 
                 sw.Write("  ");
                 for (int iCnt = 0; iCnt < dtgResult.Columns.Count; iCnt++)
                 {
                     sw.Write(dtgResult.Columns[iCnt].HeaderText);
 
-                    if (iCnt != dtgResult.Columns.Count)
+                    if (iCnt != dtgResult.Columns.Count - 1)
                         sw.Write("  ");
 
                 }
@@ -489,7 +501,7 @@ namespace ResultView
                     for (int i = 0; i < dtgResult.Columns.Count; i++)
                     {
                         sw.Write(r.Cells[i].Value.ToString());
-                        if (i != dtgResult.Columns.Count)
+                        if (i != dtgResult.Columns.Count - 1)
                             sw.Write("  ");
                     }
                     sw.Write(sw.NewLine);

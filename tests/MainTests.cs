@@ -36,7 +36,7 @@ namespace ResultView.Tests
             File.Copy(Dir + "/sample/Product/" + model + "/data/" + day + ".ALL", Dir + "/Product/" + model + "/data/" + asDay + ".ALL");
         }
 
-        // Shows a real Main on a UI thread and runs the test on it; a message box is closed and its text kept, another dialog answered
+        // Shows a real Main on a UI thread and runs the test on it; the top dialog is answered: a message box with OK, its text kept
         private void Run(Action<Main> test)
         {
             Exception error = null;
@@ -45,14 +45,13 @@ namespace ResultView.Tests
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Modal);
+                    if (f == null) return;
+                    if (f.GetType().Name != "MessageBoxForm") answerDialog(f);
+                    else
                     {
-                        if (f.GetType().Name != "MessageBoxForm") answerDialog(f);
-                        else
-                        {
-                            messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.Close();
-                        }
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = DialogResult.OK;
                     }
                 };
                 timer.Start();
@@ -171,10 +170,10 @@ namespace ResultView.Tests
             answerDialog = f =>
             {
                 f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
-                ((Button)f.AcceptButton).PerformClick();
+                f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
             };
-            File.Delete(Dir + "/export.csv");
-            File.Delete(Dir + "/export.txt");
+            File.WriteAllText(Dir + "/export.csv", "old");
+            File.WriteAllText(Dir + "/export.txt", "old");
             Run(main =>
             {
                 target = Dir + "/export.csv";
@@ -184,15 +183,15 @@ namespace ResultView.Tests
             });
 
             string[] csv = File.ReadAllLines(Dir + "/export.csv", Encoding.Default);
-            Assert.Equal(",일시,튜브 바코드,샤프트 바코드,판정,하중 L,Stroke L,하중 R,Stroke R,", csv[0]);
-            Assert.Equal("USL,,,,,52.00,12.50,52.00,12.50,", csv[1]);
-            Assert.Equal("LSL,,,,,30.00,10.00,30.00,10.00,", csv[2]);
-            Assert.Equal("1,2026-12-02 13:10:22,T26120200024,S26120200024,OK,44.50,11.60,0.00,0.00,", csv[3]);
+            Assert.Equal(",일시,튜브 바코드,샤프트 바코드,판정,하중 L,Stroke L,하중 R,Stroke R", csv[0]);
+            Assert.Equal("USL,,,,,52.00,12.50,52.00,12.50", csv[1]);
+            Assert.Equal("LSL,,,,,30.00,10.00,30.00,10.00", csv[2]);
+            Assert.Equal("1,2026-12-02 13:10:22,T26120200024,S26120200024,OK,44.50,11.60,0.00,0.00", csv[3]);
             Assert.Equal(5, csv.Length);
 
             string[] txt = File.ReadAllLines(Dir + "/export.txt", Encoding.Default);
             Assert.StartsWith("  일시  튜브 바코드  ", txt[0]);
-            Assert.StartsWith("USL          52.00  ", txt[1]);
+            Assert.Equal("USL          52.00  12.50  52.00  12.50", txt[1]);
             Assert.StartsWith("2  2026-12-02 13:30:00  T26120200023  ", txt[4]);
         }
 
@@ -246,7 +245,7 @@ namespace ResultView.Tests
         }
 
         [Fact]
-        public void Messages_MissingModelFolderAndNoFileInRange()
+        public void Messages_MissingModelFolderNoFileInRangeAndBadFilesThatAreNotLeftOpen()
         {
             Run(main =>
             {
@@ -257,6 +256,22 @@ namespace ResultView.Tests
                 Ctl<DateTimePicker>(main, "dtpTo").Value = DateTime.Today.AddDays(-5);
             });
             Assert.Equal(new[] { "모델을 다시 선택하십시오.", "데이터가 없습니다." }, messages);
+
+            // a short result line, then a bad item count: each error is shown and its file is not left open
+            messages.Clear();
+            string older = Dir + "/Product/MODEL_A/data/" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + ".ALL";
+            string last = Dir + "/Product/MODEL_A/data/" + Today + ".ALL";
+            File.AppendAllText(older, "        9          41.20\r\n");
+            Run(main =>
+            {
+                GC.Collect(); // collect now, so that no collection during the reads closes a reader left open
+                Ctl<DateTimePicker>(main, "dtpFrom").Value = DateTime.Today.AddDays(-1);
+                File.Open(older, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+                File.WriteAllText(last, "RESULT DATA\r\nITEM CNT    x\r\n");
+                Ctl<Button>(main, "btnSearch").PerformClick();
+                File.Open(last, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            });
+            Assert.Equal(2, messages.Count);
         }
     }
 }

@@ -108,8 +108,7 @@ namespace ResultView
                 }
                 if (table.Rows.Count > 2)
                 {
-                    DataView dv = null;
-                    dv = table.DefaultView;
+                    DataView dv = table.DefaultView;
                     dv.Sort = "일시 ASC";
 
                     dtgResult.DataSource = dv.ToTable();
